@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Security.Authentication;
 using CalraNia.Sdk.ControlsLib.Schema;
 
-using VideoEdgeSDK;
 using System.Windows.Controls;
 
 namespace CalraNia.Sdk.ControlsLib.Common

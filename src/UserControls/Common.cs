@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Xml.Serialization;
 using System.Security.Authentication;
-using VideoEdgeSDK;
 using System.Windows.Controls;
 using CalraNia.Sdk.ControlsLib.Common;
 
