@@ -54,9 +54,7 @@ namespace CalraNia.Sdk.ControlsLib.Common
             "</Layout>";
 
         /// <summary>
-        /// Sixteen panes, ids 0 to 15. IsMasterPane is true for pane 0 and also for pane 4 at row
-        /// 1, column 0, so this layout has two master panes while the smaller layouts have one;
-        /// code that reads the first master finds pane 0.
+        /// Sixteen panes, ids 0 to 15, with pane 0 as the master.
         /// </summary>
         public const string LayoutX4 =
             "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
@@ -65,7 +63,7 @@ namespace CalraNia.Sdk.ControlsLib.Common
             "<Pane Id=\"1\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"0\" ColumnNumber=\"1\" IsMasterPane=\"false\" />" +
             "<Pane Id=\"2\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"0\" ColumnNumber=\"2\" IsMasterPane=\"false\" />" +
             "<Pane Id=\"3\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"0\" ColumnNumber=\"3\" IsMasterPane=\"false\" />" +
-            "<Pane Id=\"4\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"1\" ColumnNumber=\"0\" IsMasterPane=\"true\" />" +
+            "<Pane Id=\"4\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"1\" ColumnNumber=\"0\" IsMasterPane=\"false\" />" +
             "<Pane Id=\"5\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"1\" ColumnNumber=\"1\" IsMasterPane=\"false\" />" +
             "<Pane Id=\"6\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"1\" ColumnNumber=\"2\" IsMasterPane=\"false\" />" +
             "<Pane Id=\"7\" RowSpan=\"1\" ColumnSpan=\"1\" RowNumber=\"1\" ColumnNumber=\"3\" IsMasterPane=\"false\" />" +

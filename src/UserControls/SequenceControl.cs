@@ -89,7 +89,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
                     if ( value ) {
                         _add.Visibility = Visibility.Visible;
                         _remove.Visibility = Visibility.Visible;
-                        _edit.Visibility = Visibility.Visible;
+                        _edit.Visibility = _showEdit ? Visibility.Visible : Visibility.Collapsed;
                     }
                     else {
                         _add.Visibility = Visibility.Collapsed;
@@ -175,11 +175,12 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
         }
 
         /// <summary>
-        /// The handler is attached to each list passed in and is never detached from an earlier
-        /// one, so changes to a replaced list still reach this control. The direct call applies the
+        /// The handler moves from the replaced list to the new one. The direct call applies the
         /// enabled state and first selection for the new list at once.
         /// </summary>
         public void SetSequenceList( ObservableCollection<int> sequences ) {
+            if ( _sequenceList != null )
+                _sequenceList.CollectionChanged -= OnSequenceListCollectionChanged;
             _sequences.ItemsSource = sequences;
             _sequenceList = sequences;
             _sequenceList.CollectionChanged += OnSequenceListCollectionChanged;

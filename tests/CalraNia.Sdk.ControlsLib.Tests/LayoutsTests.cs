@@ -28,7 +28,7 @@ namespace CalraNia.Sdk.ControlsLib.Tests
                 (int)pane.Attribute("RowNumber") * columns + (int)pane.Attribute("ColumnNumber"),
                 (int)pane.Attribute("Id")));
 
-            XElement master = panes.First(pane =>
+            XElement master = panes.Single(pane =>
                 Enum.Parse<PaneIsMasterPane>((string)pane.Attribute("IsMasterPane")) == PaneIsMasterPane.@true);
             Assert.Equal(0, (int)master.Attribute("Id"));
         }
