@@ -1,10 +1,4 @@
 using System;
-using System.Windows;
-using System.Xml.Serialization;
-using System.Security.Authentication;
-using CalraNia.Sdk.ControlsLib.Schema;
-
-using System.Windows.Controls;
 
 namespace CalraNia.Sdk.ControlsLib.Common
 {

@@ -1,10 +1,3 @@
-using System.Windows;
-using System.Xml.Serialization;
-using System.Security.Authentication;
-using CalraNia.Sdk.ControlsLib.Schema;
-
-using System.Windows.Controls;
-
 namespace CalraNia.Sdk.ControlsLib.Common
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using System;
-
 namespace CalraNia.Sdk.ControlsLib.Schema
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

@@ -1,9 +1,3 @@
-using System.Windows;
-using System.Xml.Serialization;
-using System.Security.Authentication;
-using System.Windows.Controls;
-using CalraNia.Sdk.ControlsLib.Common;
-
 namespace CalraNia.Sdk.ControlsLib.UserControls
 {
     /// <remarks>
