@@ -210,7 +210,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             // Add stays inactive once the list holds _max or more patterns, so SetBounds must be
             // called before this for the limit to apply; until then _max is 0 and add is never
             // active.
-            _add.IsActive = enable && (cbPatternList.Items.Count < _max ? true : false);
+            _add.IsActive = enable && cbPatternList.Items.Count < _max;
         }
 
         public void EnableRemove(bool enable)
